@@ -27,11 +27,11 @@ namespace Example
 			var monday = Weekday.Monday;
 			Console.WriteLine(string.Format("Declared: Id {0}, Name {1}, ToString {2}", monday.Id, monday.Name, monday));
 			Console.WriteLine(string.Format("Equal to another value with Id 1: {0}, hash {1}", monday.Equals(new Weekday(1, "Mon")), monday.GetHashCode()));
-			Console.WriteLine(string.Format("Enumerate<Weekday>: {0}", string.Join(", ", Enumeration.Enumerate<Weekday>())));
+			var days = new List<Weekday>(Enumeration.Enumerate<Weekday>());
+			Console.WriteLine(string.Format("Enumerate<Weekday>: {0}", string.Join(", ", days)));
 			Console.WriteLine(string.Format("Enumerate(typeof(Weekday)): {0}", string.Join(", ", Enumeration.Enumerate(typeof(Weekday)).Cast<object>())));
 			Console.WriteLine(string.Format("FindByValue<Weekday>(2): {0}", Enumeration.FindByValue<Weekday>(2)));
 			Console.WriteLine(string.Format("FindByName<Weekday>(\"Wednesday\"): {0}", Enumeration.FindByName<Weekday>("Wednesday")));
-			var days = new List<Weekday>(Enumeration.Enumerate<Weekday>());
 			days.Sort();
 			Console.WriteLine(string.Format("Sorted by Id: {0}", string.Join(", ", days)));
 			try
