@@ -80,7 +80,7 @@ namespace Enumerations
 			// Each field is read against a fresh instance made by Activator, so the type needs a
 			// public parameterless constructor; non-enumeration fields are returned too.
 			return type.GetRuntimeFields()
-					   .Where(x => x.IsPublic || x.IsStatic)
+					   .Where(x => x.IsPublic && x.IsStatic)
 					   .Select(info => new {info, instance = Activator.CreateInstance(type)})
 					   .Select(i => i.info.GetValue(i.instance));
 		}
@@ -90,7 +90,7 @@ namespace Enumerations
 			// Static fields are read from a throwaway new T(); OfType drops fields whose value is
 			// not a T, including nulls.
 			return typeof(T).GetRuntimeFields()
-							.Where(x => x.IsPublic || x.IsStatic)
+							.Where(x => x.IsPublic && x.IsStatic)
 							.Select(info => new {info, instance = new T()})
 							.Select(i => i.info.GetValue(i.instance))
 							.OfType<T>();

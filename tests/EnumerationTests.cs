@@ -11,6 +11,7 @@ namespace Enumerations.Tests
 		public static readonly Color Red = new Color(1, "Red");
 		public static readonly Color Crimson = new Color(1, "Crimson");
 		public static readonly string Label = "Colour";
+		private static readonly Color Default = new Color(9, "Default");
 
 		public Color()
 		{
@@ -95,6 +96,7 @@ namespace Enumerations.Tests
 			Assert.Contains(typeof(Color).ToString(), error.Message);
 			Assert.Throws<Exception>(() => Enumeration.FindByName<Color>("Green"));
 			Assert.Throws<Exception>(() => Enumeration.FindByName<Color>("red"));
+			Assert.Throws<Exception>(() => Enumeration.FindByName<Color>("Default"));
 		}
 	}
 }
