@@ -100,24 +100,24 @@ namespace Enumerations
 		{
 			// With duplicate Ids the first declared match wins; a missing Id throws rather than
 			// returning null.
-			var type = Enumerate<T>().FirstOrDefault(i => i.Id == value);
-			if (type == null)
+			var match = Enumerate<T>().FirstOrDefault(i => i.Id == value);
+			if (match == null)
 			{
 				throw new Exception(string.Format("Could not find value = {0} for Enumeration {1}", value, typeof(T)));
 			}
-			return type;
+			return match;
 		}
 
 		public static T FindByName<T>(string name) where T: Enumeration, new()
 		{
 			// Name matching is ordinal and case-sensitive; a null name matches only a value whose
 			// Name is null.
-			var type = Enumerate<T>().FirstOrDefault(i => i.Name == name);
-			if (type == null)
+			var match = Enumerate<T>().FirstOrDefault(i => i.Name == name);
+			if (match == null)
 			{
 				throw new Exception(string.Format("Could not find name = {0} for Enumeration {1}", name, typeof(T)));
 			}
-			return type;
+			return match;
 		}
 
 		/// <summary>
